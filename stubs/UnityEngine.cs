@@ -15,11 +15,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Component : Object
-	{
-	}
-
-	public class MonoBehaviour : Component
+	public class MonoBehaviour : Object
 	{
 	}
 
@@ -51,7 +47,7 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal static readonly List<GameObject> live = new List<GameObject>();
-		readonly List<Component> components = new List<Component>();
+		readonly List<MonoBehaviour> components = new List<MonoBehaviour>();
 		readonly string name;
 
 		public GameObject(string name)
@@ -68,14 +64,14 @@ namespace UnityEngine
 			return live.Find(obj => obj.name == name);
 		}
 
-		public T AddComponent<T>() where T : Component, new()
+		public T AddComponent<T>() where T : MonoBehaviour, new()
 		{
 			T component = new T();
 			components.Add(component);
 			return component;
 		}
 
-		public T GetComponent<T>() where T : Component
+		public T GetComponent<T>() where T : MonoBehaviour
 		{
 			return (T)components.Find(component => component is T);
 		}
